@@ -13,7 +13,7 @@ while (Console.ReadLine() is string line) {
 	if (level == "TitleScene")
 		Console.WriteLine(level);
 	else
-		Console.WriteLine($"{level} muncher {Show(game.muncher.transform.position)} path {Show(game.currentPos)}");
+		Console.WriteLine($"{level} muncher {Show(game.muncher.transform.position)} path {Show(game.currentPos)} objects {GameObject.scene.Count}");
 }
 
 void Load(string name) {

@@ -19,7 +19,7 @@ public class Game : MonoBehaviour {
 	}
 	int lastChoice;
 	void Update () {
-		if (DateTime.Now.Millisecond%3==0){
+		while (blockList[0].transform.position.x < muncher.transform.position.x-200){
 			Destroy(blockList[0]);
 			blockList.RemoveAt(0);
 		}
