@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using System;
 
 public class Game : MonoBehaviour {
 	public GameObject Block;
